@@ -33,5 +33,14 @@ namespace CommonHelper.Tests
             Assert.Equal(VersionController.AssemblyCompany, assembly.GetCustomAttribute<AssemblyCompanyAttribute>().Company);
             Assert.Equal(VersionController.AssemblyCopyright, assembly.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright);
         }
+
+        [Fact]
+        public void EveryConverterResourceHasText()
+        {
+            PropertyInfo[] texts = typeof(SulsimConverterResources).GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.PropertyType == typeof(string)).ToArray();
+
+            Assert.Equal(99, texts.Length);
+            Assert.All(texts, p => Assert.False(string.IsNullOrEmpty((string)p.GetValue(null)), p.Name));
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace CommonHelper
         {
             // Matches the Sulsim empty-value marker within a tolerance of 1e-9 rather than by
             // exact equality.
-            if (Math.Abs(value - -9.8999999999999996E-09) < 1.0E-09)
+            if (Math.Abs(value - -9.9E-09) < 1.0E-09)
             {
                 return true;
             }

@@ -75,13 +75,11 @@ namespace CommonHelper
                 // ------".
                 string data = string.Format("{0}>------ {1} \r\nat {2} ------", _logLineCount, content, DateTime.Now.ToLocalTime());
 
-                DataItem tmpdataItem = new DataItem()
+                _content.Add(new DataItem()
                 {
                     Content = data,
                     IsWritedToFile = false,
-                };
-
-                _content.Add(tmpdataItem);
+                });
  
             }
             catch (Exception)
@@ -101,13 +99,11 @@ namespace CommonHelper
                 _logLineCount++;
                 string data = string.Format("{0}>------ {1} at {2} ------\r\n", _logLineCount, content, DateTime.Now.ToLocalTime());
 
-                DataItem tmpdataItem = new DataItem()
+                _content.Add(new DataItem()
                 {
                     Content = data,
                     IsWritedToFile = false,
-                };
-
-                _content.Add(tmpdataItem);
+                });
                 if (isForOutMessage)
                 {
                     // Resolved lazily and cached; if nothing is registered yet the call throws and

@@ -26,8 +26,7 @@ namespace CommonHelper
             if(!_prefixDic.ContainsKey(prefix))
             {
                 // Each new prefix starts at 100, so "HX" gives "HX-100", then "HX-101".
-                int indexValue = 100;
-                _prefixDic.Add(prefix, indexValue);
+                _prefixDic.Add(prefix, 100);
             }
             
             return string.Format("{0}-{1}", prefix, _prefixDic[prefix]++);
